@@ -1,5 +1,3 @@
-using System;
-
 namespace LANBEREX.AppHealth.Core.SystemChecks;
 
 // One labelled fact a check reports for itself (a version, an endpoint,
