@@ -13,10 +13,6 @@ namespace LANBEREX.AppHealth.Core.SystemChecks;
 // Reason says what came back or why it couldn't be trusted.
 public sealed record SystemCheckResult
 {
-    /// <summary>
-    /// Record equality compares Details by reference, so equal facts in separate lists make results
-    /// unequal.
-    /// </summary>
     public string CheckFriendlyID { get; init; } = ""; // the check/group key — "sql", "concierge"
 
     public string Name { get; init; } = ""; // the check's own label
@@ -32,6 +28,10 @@ public sealed record SystemCheckResult
 
     // A check's own facts about what it found — versions, endpoints,
     // counters. Empty unless the check adds some.
+    /// <summary>
+    /// Record equality compares Details by reference, so equal facts in separate lists make results
+    /// unequal.
+    /// </summary>
     public IReadOnlyList<SystemCheckDetail> Details { get; init; } = Array.Empty<SystemCheckDetail>();
 
     public string? Endpoint { get; init; } // the exact URL the check asked; null when no single URL fits
